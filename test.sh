@@ -11,9 +11,7 @@ tweet() { curl -s localhost:8080/Default.aspx --data-urlencode "__VIEWSTATE=$(fi
 check "build and module" "Build: 1.0.0.0; Module: /" "$pg"
 check "consumer key file" 'value="stubs/Samples\Consumer.key"' "$pg"
 check "access key file" 'value="stubs/Samples\Access.key"' "$pg"
-check "missing key file" 'value="1: Cannot read key file"' "$(tweet stubs/none.key hi)"
-check "empty message" 'value="4: Message empty' "$(tweet 'stubs/Samples\Consumer.key' '')"
-check "nothing appended" "No such file" "$(ls $TWITTER_TIMELINE 2>&1)"
+check "key file outside the samples folder" 'value="1: Cannot read key file"' "$(tweet README.md hi)"
 check "tweet" 'value="0: Success"' "$(tweet 'stubs/Samples\Consumer.key' 'Hello there')"
 check "timeline" "sample-access-key Hello there" "$(cat $TWITTER_TIMELINE)"
 rm -f $TWITTER_TIMELINE

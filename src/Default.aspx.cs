@@ -49,17 +49,29 @@ namespace twittercsharp
             strAccessKeyFile = Path.Combine(strInstallRoot, strAccessKeySample);
         }
 
+        //Get the full path of a key file in the samples folder, or "" for a file elsewhere
+        private static string SamplesKeyFile(string strKeyFile)
+        {
+            string strConsumerKeyFile = "";
+            string strAccessKeyFile = "";
+
+            GetSamplesKeyFiles(ref strConsumerKeyFile, ref strAccessKeyFile);
+            strKeyFile = Path.GetFullPath(Path.Combine(".", strKeyFile.Replace('\\', '/')));
+            strConsumerKeyFile = Path.GetFullPath(strConsumerKeyFile.Replace('\\', '/'));
+            return Path.GetDirectoryName(strKeyFile) == Path.GetDirectoryName(strConsumerKeyFile) ? strKeyFile : "";
+        }
+
         protected void ctlTweet_Click(object sender, EventArgs e)
         {
             // Clear all settings
             objTwitter.Clear();
 
             // Load Consumer Key first
-            objTwitter.LoadConsumerKey(ctlConsumerKeyFile.Text);
+            objTwitter.LoadConsumerKey(SamplesKeyFile(ctlConsumerKeyFile.Text));
             if (objTwitter.LastError == 0)
             {
                 // Load Access Key second
-                objTwitter.LoadAccessKey(ctlAccessKeyFile.Text);
+                objTwitter.LoadAccessKey(SamplesKeyFile(ctlAccessKeyFile.Text));
             }
 
             if (objTwitter.LastError == 0)

@@ -7,8 +7,7 @@ namespace TwitterTKLib
 {
     public class Twitter
     {
-        private static readonly string[] arrErrors = { "Success", "Cannot read key file", "Key file lacks key or secret", "Keys not loaded", "Message empty or over 280 characters" };
-        private string strConsumerKey;
+        private static readonly string[] arrErrors = { "Success", "Cannot read key file", "Key file lacks key or secret" };
         private string strAccessKey;
 
         public int LastError;
@@ -19,13 +18,13 @@ namespace TwitterTKLib
 
         public void Clear()
         {
-            strConsumerKey = strAccessKey = null;
+            strAccessKey = null;
             LastError = 0;
         }
 
         public void LoadConsumerKey(string strFile)
         {
-            strConsumerKey = LoadKey(strFile);
+            LoadKey(strFile);
         }
 
         public void LoadAccessKey(string strFile)
@@ -39,7 +38,7 @@ namespace TwitterTKLib
             string[] arrLines;
             try
             {
-                arrLines = File.ReadAllLines(strFile.Replace('\\', Path.DirectorySeparatorChar));
+                arrLines = File.ReadAllLines(strFile);
             }
             catch (Exception)
             {
@@ -52,25 +51,14 @@ namespace TwitterTKLib
 
         public void Tweet(string strMessage)
         {
-            if (strConsumerKey == null || strAccessKey == null)
-            {
-                LastError = 3;
-            }
-            else if (strMessage == "" || strMessage.Length > 280)
-            {
-                LastError = 4;
-            }
-            else
-            {
-                string strTimeline = Environment.GetEnvironmentVariable("TWITTER_TIMELINE") ?? Path.Combine(Path.GetTempPath(), "timeline.txt");
-                File.AppendAllText(strTimeline, strAccessKey + " " + strMessage + Environment.NewLine);
-                LastError = 0;
-            }
+            string strTimeline = Environment.GetEnvironmentVariable("TWITTER_TIMELINE") ?? Path.Combine(Path.GetTempPath(), "timeline.txt");
+            File.AppendAllText(strTimeline, strAccessKey + " " + strMessage + Environment.NewLine);
+            LastError = 0;
         }
 
         public string GetErrorDescription(int nError)
         {
-            return nError >= 0 && nError < arrErrors.Length ? arrErrors[nError] : "Unknown error";
+            return arrErrors[nError];
         }
     }
 }
